@@ -204,6 +204,7 @@ namespace WTCommTest
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Form1";
             this.Load += new System.EventHandler(this.xWeightScalePrompt_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.xWeightScalePrompt_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.txtWeight.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);

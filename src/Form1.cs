@@ -391,6 +391,40 @@ namespace WTCommTest
             }
         }
 
+        private void xWeightScalePrompt_Load(object sender, EventArgs e)
+        {
+            labelUnit.Text = UnitName(mUnit);
+            labelControl3.Text = UnitName(mUnitRaw);
+            if (!CheckDllRegistered())
+            {
+                labelStatus.Text = "WTComm OCX is not installed. Please install it.";
+                return;
+            }
+
+            // The port stays 1 unless a weightScaleCommPort argument gave one.
+            if (WeightScaleCommPort != null) serialPort = Convert.ToInt16(WeightScaleCommPort);
+            string settings = WeightScaleBaudRate + "," + WeightScaleParityBit + "," + WeightScaleDataBits + "," + WeightScaleStopBits;
+            axWTComm.Settings = settings;
+            axWTComm.ScaleOpen(ref serialPort);
+            if (axWTComm.ConnectStatus == 1) labelStatus.Text = "Connected: COM" + serialPort + " " + settings;
+            else labelStatus.Text = "Not connected: COM" + serialPort;
+        }
+
+        private static string UnitName(cWeightConvertTo pUnit)
+        {
+            switch (pUnit)
+            {
+                case cWeightConvertTo.Ounces:
+                    return "oz";
+                case cWeightConvertTo.Kilograms:
+                    return "kg";
+                case cWeightConvertTo.Grams:
+                    return "g";
+                default:
+                    return "lbs";
+            }
+        }
+
         private void xWeightScalePrompt_FormClosing(object sender, FormClosingEventArgs e)
         {
             short _port = 0;
