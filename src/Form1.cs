@@ -462,6 +462,7 @@ namespace WTCommTest
         {
             bool isHasToolLib = false;
             RegistryKey root = Registry.LocalMachine.OpenSubKey(registry_key);
+            if (root == null) return isHasToolLib;
             using (root)
             {
                 string[] keys = root.GetSubKeyNames();

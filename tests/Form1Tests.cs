@@ -154,6 +154,9 @@ public class Form1Tests : IDisposable
     {
         Assert.False(Form1.CheckDllRegistered());
 
+        Registry.LocalMachine.DeleteSubKeyTree(Wow6432List);
+        Assert.False(Form1.CheckDllRegistered());
+
         Entry(Wow6432List, "WTCommOcx", "WTComm OCX");
         Assert.True(Form1.CheckDllRegistered());
     }
