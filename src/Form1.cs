@@ -1,12 +1,6 @@
-using DevExpress.XtraEditors;
 using System;
-using System.Linq;
-using System.Linq.Expressions;
-using System.Reflection.Emit;
-using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using DevExpress.Utils.Drawing;
 
 namespace WTCommTest
 {

@@ -5,10 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace DevExpress.Utils.Drawing
-{
-}
-
 namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode
