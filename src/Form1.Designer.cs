@@ -7,8 +7,8 @@ namespace WTCommTest
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.LabelControl labelControl3;
-        private DevExpress.XtraEditors.LabelControl labelUnitConverted;
+        private DevExpress.XtraEditors.LabelControl labelRawUnit;
+        private DevExpress.XtraEditors.LabelControl labelRawWeight;
         private DevExpress.XtraEditors.LabelControl labelUnit;
         private DevExpress.XtraEditors.LabelControl labelStatus;
         private DevExpress.XtraEditors.LabelControl lblZero;
@@ -42,8 +42,8 @@ namespace WTCommTest
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
-            this.labelUnitConverted = new DevExpress.XtraEditors.LabelControl();
+            this.labelRawUnit = new DevExpress.XtraEditors.LabelControl();
+            this.labelRawWeight = new DevExpress.XtraEditors.LabelControl();
             this.labelUnit = new DevExpress.XtraEditors.LabelControl();
             this.labelStatus = new DevExpress.XtraEditors.LabelControl();
             this.lblZero = new DevExpress.XtraEditors.LabelControl();
@@ -68,24 +68,24 @@ namespace WTCommTest
             this.labelControl2.TabIndex = 17;
             this.labelControl2.Text = "Raw Scale Data:";
             // 
-            // labelControl3
+            // labelRawUnit
             // 
-            this.labelControl3.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelControl3.Location = new System.Drawing.Point(190, 136);
-            this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Size = new System.Drawing.Size(16, 19);
-            this.labelControl3.TabIndex = 16;
-            this.labelControl3.Text = "oz";
+            this.labelRawUnit.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelRawUnit.Location = new System.Drawing.Point(190, 136);
+            this.labelRawUnit.Name = "labelRawUnit";
+            this.labelRawUnit.Size = new System.Drawing.Size(16, 19);
+            this.labelRawUnit.TabIndex = 16;
+            this.labelRawUnit.Text = "oz";
             // 
-            // labelUnitConverted
+            // labelRawWeight
             // 
-            this.labelUnitConverted.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelUnitConverted.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.labelUnitConverted.Location = new System.Drawing.Point(114, 137);
-            this.labelUnitConverted.Name = "labelUnitConverted";
-            this.labelUnitConverted.Size = new System.Drawing.Size(70, 16);
-            this.labelUnitConverted.TabIndex = 15;
-            this.labelUnitConverted.Text = "x.xx";
+            this.labelRawWeight.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelRawWeight.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.labelRawWeight.Location = new System.Drawing.Point(114, 137);
+            this.labelRawWeight.Name = "labelRawWeight";
+            this.labelRawWeight.Size = new System.Drawing.Size(70, 16);
+            this.labelRawWeight.TabIndex = 15;
+            this.labelRawWeight.Text = "x.xx";
             // 
             // labelUnit
             // 
@@ -167,9 +167,9 @@ namespace WTCommTest
             this.groupControl1.Controls.Add(this.labelStatus);
             this.groupControl1.Controls.Add(this.labelControl2);
             this.groupControl1.Controls.Add(this.buttonZero);
-            this.groupControl1.Controls.Add(this.labelControl3);
+            this.groupControl1.Controls.Add(this.labelRawUnit);
             this.groupControl1.Controls.Add(this.txtWeight);
-            this.groupControl1.Controls.Add(this.labelUnitConverted);
+            this.groupControl1.Controls.Add(this.labelRawWeight);
             this.groupControl1.Controls.Add(this.lblZero);
             this.groupControl1.Controls.Add(this.labelUnit);
             this.groupControl1.Location = new System.Drawing.Point(12, 12);

@@ -363,8 +363,8 @@ namespace WTCommTest
                 case 1:
                     // This label shows the raw reading, while the converted value goes to
                     // txtWeight.
-                    labelUnitConverted.Text = axWTComm.Wt.ToString();
-                    txtWeight.Text = ConvertUnit(Convert.ToDecimal(labelUnitConverted.Text)).ToString();
+                    labelRawWeight.Text = axWTComm.Wt.ToString();
+                    txtWeight.Text = ConvertUnit(Convert.ToDecimal(labelRawWeight.Text)).ToString();
 
                     short _zero = axWTComm.AtZero;
                     // -1 is the COM VARIANT_BOOL value for true, and any other value hides the
@@ -388,7 +388,7 @@ namespace WTCommTest
         private void xWeightScalePrompt_Load(object sender, EventArgs e)
         {
             labelUnit.Text = UnitName(mUnit);
-            labelControl3.Text = UnitName(mUnitRaw);
+            labelRawUnit.Text = UnitName(mUnitRaw);
             if (!CheckDllRegistered())
             {
                 labelStatus.Text = "WTComm OCX is not installed. Please install it.";

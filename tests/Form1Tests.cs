@@ -109,8 +109,8 @@ public class Form1Tests : IDisposable
 
         Assert.Equal("Connected: COM41 9600,N,8,1", Find<Label>("labelStatus").Text);
         Assert.Equal("kg", Find<Label>("labelUnit").Text);
-        Assert.Equal("g", Find<Label>("labelControl3").Text);
-        Until(() => Find<Label>("labelUnitConverted").Text == "1500");
+        Assert.Equal("g", Find<Label>("labelRawUnit").Text);
+        Until(() => Find<Label>("labelRawWeight").Text == "1500");
         Assert.Equal("1.5", Find<TextBox>("txtWeight").Text);
         Assert.False(Find<Label>("lblZero").Visible);
 
