@@ -51,43 +51,35 @@ namespace WTCommTest
                 if (_arg.StartsWith("weightScaleCommPort:"))
                 {
                     // Replace strips every occurrence of the prefix, not only the leading one.
-                    string val = _arg.Replace("weightScaleCommPort:", "");
-                    WeightScaleCommPort = val;
+                    WeightScaleCommPort = _arg.Replace("weightScaleCommPort:", "");
                 }
                 else if (_arg.StartsWith("weightScaleBaudRate:"))
                 {
-                    string val = _arg.Replace("weightScaleBaudRate:", "");
-                    WeightScaleBaudRate = val;
+                    WeightScaleBaudRate = _arg.Replace("weightScaleBaudRate:", "");
                 }
                 else if (_arg.StartsWith("weightScaleParityBit:"))
                 {
-                    string val = _arg.Replace("weightScaleParityBit:", "");
-                    WeightScaleParityBit = val;
+                    WeightScaleParityBit = _arg.Replace("weightScaleParityBit:", "");
                 }
                 else if (_arg.StartsWith("weightScaleDataBits:"))
                 {
-                    string val = _arg.Replace("weightScaleDataBits:", "");
-                    WeightScaleDataBits = val;
+                    WeightScaleDataBits = _arg.Replace("weightScaleDataBits:", "");
                 }
                 else if (_arg.StartsWith("weightScaleStopBits:"))
                 {
-                    string val = _arg.Replace("weightScaleStopBits:", "");
-                    WeightScaleStopBits = val;
+                    WeightScaleStopBits = _arg.Replace("weightScaleStopBits:", "");
                 }
                 else if (_arg.StartsWith("programName:"))
                 {
-                    string val = _arg.Replace("programName:", "");
-                    Text = val;
+                    Text = _arg.Replace("programName:", "");
                 }
                 else if (_arg.StartsWith("unitRaw:"))
                 {
-                    string val = _arg.Replace("unitRaw:", "");
-                    FindRawUnit(val);
+                    FindRawUnit(_arg.Replace("unitRaw:", ""));
                 }
                 else if (_arg.StartsWith("unitConvert:"))
                 {
-                    string val = _arg.Replace("unitConvert:", "");
-                    FindConvertUnit(val); 
+                    FindConvertUnit(_arg.Replace("unitConvert:", ""));
                 }
             }
         }
@@ -145,12 +137,10 @@ namespace WTCommTest
                     case cWeightConvertTo.Kilograms:
                         // This is ounces per kilogram. The grams case divides by the same figure
                         // and then scales by 1000.
-                        decimal tempKGConvert = Convert.ToDecimal(35.27396195);
-                        result = pInput / tempKGConvert;
+                        result = pInput / Convert.ToDecimal(35.27396195);
                         break;
                     case cWeightConvertTo.Grams:
-                        decimal tempGConvert = Convert.ToDecimal(35.27396195);
-                        result = pInput / tempGConvert;
+                        result = pInput / Convert.ToDecimal(35.27396195);
                         result *= 1000;
                         break;
                 }
@@ -323,11 +313,10 @@ namespace WTCommTest
             {
                 mResult.Weight = 0;
             }
-            string writeWeight = "Weight:" + txtWeight.Text;
             // The calling program reads these three lines from standard output, so keep their
             // order and exact wording.
             Console.WriteLine("isContinue:false");
-            Console.WriteLine(writeWeight);
+            Console.WriteLine("Weight:" + txtWeight.Text);
             Console.WriteLine("Cache Follows");
             Close();
         }
@@ -348,9 +337,8 @@ namespace WTCommTest
             {
                 mResult.Weight = 0;
             }
-            string writeWeight = "Weight:" + txtWeight.Text;
             Console.WriteLine("isContinue:true");
-            Console.WriteLine(writeWeight);
+            Console.WriteLine("Weight:" + txtWeight.Text);
             Console.WriteLine("Cache Follows");
             Close();
         }
@@ -366,10 +354,9 @@ namespace WTCommTest
                     labelRawWeight.Text = axWTComm.Wt.ToString();
                     txtWeight.Text = ConvertUnit(Convert.ToDecimal(labelRawWeight.Text)).ToString();
 
-                    short _zero = axWTComm.AtZero;
                     // -1 is the COM VARIANT_BOOL value for true, and any other value hides the
                     // zero marker.
-                    if (_zero == -1) lblZero.Visible = true;
+                    if (axWTComm.AtZero == -1) lblZero.Visible = true;
                     else lblZero.Visible = false;
                     break;
                 case 2:
@@ -459,16 +446,15 @@ namespace WTCommTest
             if (root == null) return isHasToolLib;
             using (root)
             {
-                string[] keys = root.GetSubKeyNames();
-                foreach (string item in keys)
+                foreach (string item in root.GetSubKeyNames())
                 {
                     RegistryKey subkey = root.OpenSubKey(item);
                     using (subkey)
                     {
                         // A missing DisplayName converts to an empty string, so that entry cannot
                         // match. The match is a case-sensitive substring test.
-                        var readKey = Convert.ToString(subkey.GetValue("DisplayName"));
-                        if (readKey.Contains("WTComm"))
+                        var displayName = Convert.ToString(subkey.GetValue("DisplayName"));
+                        if (displayName.Contains("WTComm"))
                         {
                             isHasToolLib = true;
                             break;
